@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so that the tests run one after another: each builds a scene of its own.
-public class JobTests
+public class AdListenerManagerTests
 {
 	AdListenerManager m_Listener = Program.BuildScene ();
 
